@@ -5,7 +5,8 @@ using HostPreview.AppServices.PrintCapabilities;
 using HostPreview.Common.Services;
 using HostPreview.Common.Services.Interfaces;
 using HostPreview.Model.Managers.Image;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Lifetime;
 
 namespace HostPreview.DI.Container
 {

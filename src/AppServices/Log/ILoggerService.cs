@@ -1,0 +1,9 @@
+namespace HostPreview.AppServices.Log
+{
+    /// <summary>
+    /// Logging service of the preview host.
+    /// </summary>
+    public interface ILoggerService
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace HostPreview.Model.Managers.Image
+{
+    /// <summary>
+    /// Image manager of the preview host.
+    /// </summary>
+    public interface IImageManager
+    {
+    }
+}
