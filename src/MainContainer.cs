@@ -53,11 +53,11 @@ namespace HostPreview.DI.Container
             if (parametersList == null) return default(T);
             // Each key becomes a constructor parameter override matched by name, with the
             // dictionary value as its value.
-            var parameters = (parametersList.Keys.Select(param => new ParameterOverride(param, parametersList[param])))
-                .OfType<ResolverOverride>().ToArray();
+            var parameters = parametersList.Keys
+                .Select(param => new ParameterOverride(param, parametersList[param])).ToArray();
             // Without a container the default of T is returned, which is null for interfaces and
             // classes.
-            return Container != null ? Container.Resolve<T>(parameters.ToArray()) : default(T);
+            return Container != null ? Container.Resolve<T>(parameters) : default(T);
         }
 
         /// <summary>
